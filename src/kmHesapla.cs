@@ -65,7 +65,7 @@ public class kmHesapla : MonoBehaviour
         // Going through Vector2 sets z to 0; only x and y follow the camera.
         Vector3 konum = new Vector2(kameraM.transform.position.x + spawnPosition.x, kameraM.transform.position.y + spawnPosition.y);
         PlaySound();
-        spawnedParmak = Instantiate(parmakPrefab, konum, Quaternion.identity);
+        GameObject spawnedParmak = Instantiate(parmakPrefab, konum, Quaternion.identity);
         Rigidbody2D parmakRB = spawnedParmak.GetComponent<Rigidbody2D>();
         
         parmakRB.AddForce(Vector2.left * power,ForceMode2D.Impulse);
